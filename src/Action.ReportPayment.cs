@@ -57,7 +57,7 @@ namespace Cydezo
         /// </summary>
         [JsonPropertyName("term_split")]
         [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-        public List<TermPortion>? TermSplit { get; init; }
+        public List<PaymentAllocationTermSplitItem>? TermSplit { get; init; }
     }
 
     /// <summary>

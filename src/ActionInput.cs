@@ -4,6 +4,22 @@ using System.Text.Json.Serialization;
 namespace Cydezo
 {
     /// <summary>
+    /// Base of the obligation actions. Each action writes its own "action" name, so no type
+    /// discriminator is added: an action held as ActionInput serializes to its own JSON.
+    /// </summary>
+    [JsonDerivedType(typeof(AcknowledgeAction))]
+    [JsonDerivedType(typeof(ExpectedPaymentAction))]
+    [JsonDerivedType(typeof(MessageAction))]
+    [JsonDerivedType(typeof(ReportPaymentAction))]
+    [JsonDerivedType(typeof(RevokeLinkAction))]
+    [JsonDerivedType(typeof(SentAction))]
+    [JsonDerivedType(typeof(ObservationAction))]
+    [JsonDerivedType(typeof(AcceptObservationAction))]
+    [JsonDerivedType(typeof(RejectPaymentClaimAction))]
+    [JsonDerivedType(typeof(ConfirmPaymentClaimAction))]
+    public abstract record ActionInput;
+
+    /// <summary>
     /// Body of an observation action; the required members must be set at construction, and only
     /// the five WhenWritingNull members may drop out of the JSON.
     /// </summary>

@@ -36,7 +36,7 @@ public sealed record RecordBillingDocument
     /// <summary>Optional external invoice reference.</summary>
     [JsonPropertyName("external_reference")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public ExternalReference? ExternalReference { get; init; }
+    public AddExternalRef? ExternalReference { get; init; }
 
     /// <summary>Issue date (<c>YYYY-MM-DD</c>).</summary>
     [JsonPropertyName("issued_on")]

@@ -16,7 +16,7 @@ public sealed record BillingDocument
     /// <summary>Inline external system reference, when supplied by the caller.</summary>
     [JsonPropertyName("external_reference")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public ExternalReference? ExternalReference { get; init; }
+    public AddExternalRef? ExternalReference { get; init; }
 
     /// <summary><c>YYYY-MM-DD</c> date the document was issued.</summary>
     [JsonPropertyName("issued_on")]

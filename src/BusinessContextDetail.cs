@@ -25,7 +25,7 @@ public sealed record BusinessContextDetail
     [JsonPropertyName("reference")]
     public required string Reference { get; init; }
     [JsonPropertyName("external_reference")]
-    public required ExternalReference ExternalReference { get; init; }
+    public required AddExternalRef ExternalReference { get; init; }
     [JsonPropertyName("status")]
     public required string Status { get; init; }
     /// <summary>
@@ -56,7 +56,7 @@ public sealed record BusinessContextDetail
     [JsonPropertyName("obligations")]
     public required List<ContextObligation> Obligations { get; init; }
     [JsonPropertyName("breadcrumbs")]
-    public required List<BusinessContextResource> Breadcrumbs { get; init; }
+    public required List<ContextReference> Breadcrumbs { get; init; }
     /// <summary>
     /// Paging values for the lists in this record, held as long.
     /// </summary>

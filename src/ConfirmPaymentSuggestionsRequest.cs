@@ -14,7 +14,7 @@ public sealed record ConfirmPaymentSuggestionsRequest
     /// sent as an empty JSON array.
     /// </summary>
     [JsonPropertyName("suggestions")]
-    public required List<ConfirmSuggestion> Suggestions { get; init; }
+    public required List<MatchConfirmation> Suggestions { get; init; }
 
     /// <summary>
     /// Initializes a new instance of <see cref="ConfirmPaymentSuggestionsRequest" />.

@@ -78,7 +78,7 @@ public sealed record FinancialObligation
 
     /// <summary>External system reference.</summary>
     [JsonPropertyName("external_reference")]
-    public required ExternalReference ExternalReference { get; init; }
+    public required AddExternalRef ExternalReference { get; init; }
 
     /// <summary>The debtor party.</summary>
     [JsonPropertyName("debtor")]
@@ -90,7 +90,7 @@ public sealed record FinancialObligation
 
     /// <summary>Business context.</summary>
     [JsonPropertyName("business_context")]
-    public required BusinessContext BusinessContext { get; init; }
+    public required ContextReference BusinessContext { get; init; }
 
     /// <summary>The creditor party.</summary>
     [JsonPropertyName("creditor")]
@@ -110,7 +110,7 @@ public sealed record FinancialObligation
 
     /// <summary>The obligation condition expression.</summary>
     [JsonPropertyName("condition")]
-    public required Condition Condition { get; init; }
+    public required ObligationCondition Condition { get; init; }
 
     /// <summary>The obligation condition states.</summary>
     [JsonPropertyName("conditions")]

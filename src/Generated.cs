@@ -156,13 +156,13 @@ public sealed record Overview
     /// Items requiring human judgement before execution may continue
     /// </summary>
     [JsonPropertyName("needs_attention")]
-    public required List<AttentionItem> NeedsAttention { get; init; }
+    public required List<ActivityRecord> NeedsAttention { get; init; }
 
     /// <summary>
     /// Latest committed financial commands
     /// </summary>
     [JsonPropertyName("recent_activity")]
-    public required List<RecentFinancialActivity> RecentActivity { get; init; }
+    public required List<Operation> RecentActivity { get; init; }
 }
 
 /// <summary>

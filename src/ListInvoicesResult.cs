@@ -12,7 +12,7 @@ public sealed record ListInvoicesResult
     /// Invoice resources.
     /// </summary>
     [JsonPropertyName("items")]
-    public required List<Invoice> Items { get; init; }
+    public required List<ObligationSummary> Items { get; init; }
 
     /// <summary>
     /// Resource limit.

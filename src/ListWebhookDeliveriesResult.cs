@@ -11,5 +11,5 @@ public sealed record ListWebhookDeliveriesResult
     /// The webhook delivery records on this page.
     /// </summary>
     [JsonPropertyName("items")]
-    public required List<WebhookDeliverySummary> Items { get; init; }
+    public required List<WebhookAttempt> Items { get; init; }
 }

@@ -11,5 +11,5 @@ public sealed record ListWebhookEndpointsResult
     /// The registered webhook endpoints on this page.
     /// </summary>
     [JsonPropertyName("items")]
-    public required List<WebhookEndpoint> Items { get; init; }
+    public required List<RegisterWebhookResult> Items { get; init; }
 }

@@ -48,7 +48,7 @@ public sealed record GroupImportBatch
     /// </summary>
     [JsonPropertyName("items")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public List<RegisterObligation>? Items { get; init; }
+    public List<CreateInvoice>? Items { get; init; }
 
     /// <summary>
     /// A null list leaves "drafts" out of the request entirely, while an empty list is still sent

@@ -136,7 +136,7 @@ namespace Cydezo
 
         [JsonPropertyName("term_split")]
         [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-        public List<TermPortion> TermSplit { get; init; }
+        public List<PaymentAllocationTermSplitItem> TermSplit { get; init; }
 
     }
 

@@ -78,7 +78,7 @@ public sealed record ObligationDetail
 
     /// <summary>Caller supplied alternate lookup key. Null when absent.</summary>
     [JsonPropertyName("external_reference")]
-    public required ExternalReference ExternalReference { get; init; }
+    public required AddExternalRef ExternalReference { get; init; }
 
     /// <summary>Debtor organization.</summary>
     [JsonPropertyName("debtor")]
@@ -90,7 +90,7 @@ public sealed record ObligationDetail
 
     /// <summary>Optional business references. Null when no reference is set.</summary>
     [JsonPropertyName("business_context")]
-    public required BusinessContext BusinessContext { get; init; }
+    public required ContextReference BusinessContext { get; init; }
 
     /// <summary>Creditor organization.</summary>
     [JsonPropertyName("creditor")]
@@ -139,7 +139,7 @@ public sealed record ObligationDetail
 
     /// <summary>Condition precedent that gates collection, or null when the obligation has none.</summary>
     [JsonPropertyName("condition")]
-    public required Condition Condition { get; init; }
+    public required ObligationCondition Condition { get; init; }
 
     /// <summary>All conditions of this obligation with computed status. Null when none exist.</summary>
     [JsonPropertyName("conditions")]

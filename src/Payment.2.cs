@@ -26,7 +26,7 @@ public sealed record Payment
     /// Caller-owned external reference.
     /// </summary>
     [JsonPropertyName("external_reference")]
-    public required ExternalReference ExternalReference { get; init; }
+    public required AddExternalRef ExternalReference { get; init; }
 
     /// <summary>
     /// Attached CounterpartyContext id, if any.

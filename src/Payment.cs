@@ -11,7 +11,7 @@ public sealed record RecordPayment
 {
     [JsonPropertyName("external_reference")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public ExternalReference? ExternalReference { get; init; }
+    public AddExternalRef? ExternalReference { get; init; }
     [JsonPropertyName("counterparty_context_id")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
     public string? CounterpartyContextId { get; init; }

@@ -32,5 +32,5 @@ public sealed record PaymentPlanRequest
     /// <summary>Optional list of term portions.</summary>
     [JsonPropertyName("term_split")]
     [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
-    public List<TermPortion>? TermSplit { get; init; }
+    public List<PaymentAllocationTermSplitItem>? TermSplit { get; init; }
 }

@@ -136,6 +136,22 @@ public sealed record SourceFactCounts
 }
 
 /// <summary>
+/// Approval state of an imported fact; the states that SourceFactCounts counts.
+/// </summary>
+[JsonConverter(typeof(JsonStringEnumConverter<SourceFactWorkflow>))]
+public enum SourceFactWorkflow
+{
+    [JsonStringEnumMemberName("pending")]
+    Pending,
+
+    [JsonStringEnumMemberName("accepted")]
+    Accepted,
+
+    [JsonStringEnumMemberName("rejected")]
+    Rejected,
+}
+
+/// <summary>
 /// An imported fact awaiting approval; WorkflowState carries the approval status, and DecidedAt and
 /// ReasonCode may be null.
 /// </summary>
