@@ -2,15 +2,19 @@ namespace Cydezo.Tests;
 
 public class ActivityTests
 {
-    private const string Records = """
-        {"items":[{"id":"act_1","type":"document.uploaded","occurred_at":"2026-12-10T12:00:00Z","data":{"filename":"receipt.pdf"}},
-                  {"id":"act_2","type":"payment.unmatched","occurred_at":"2026-12-11T08:00:00Z","data":{"amount_minor":"900","payment":{"id":"pay_7"}}}]}
+    private const string RecordItems = """
+        [{"id":"act_1","type":"document.uploaded","occurred_at":"2026-12-10T12:00:00Z","data":{"filename":"receipt.pdf"}},
+         {"id":"act_2","type":"payment.unmatched","occurred_at":"2026-12-11T08:00:00Z","data":{"amount_minor":"900","payment":{"id":"pay_7"}}}]
         """;
 
-    private const string Operations = """
-        {"items":[{"id":"op_1","obligation_id":"obl_1","scope":"payments","idempotency_key":"k-1","created_at":"2026-12-10T12:00:00Z","status":"committed","actor_user_id":"user_1","category":"allocation"},
-                  {"id":"op_2","obligation_id":"obl_2","scope":"obligations","idempotency_key":"k-2","created_at":"2026-12-11T12:00:00Z","status":"committed","actor_user_id":"user_2","resource_id":"obl_2"}]}
+    private const string Records = $$"""{"items":{{RecordItems}}}""";
+
+    private const string OperationItems = """
+        [{"id":"op_1","obligation_id":"obl_1","scope":"payments","idempotency_key":"k-1","created_at":"2026-12-10T12:00:00Z","status":"committed","actor_user_id":"user_1","category":"allocation"},
+         {"id":"op_2","obligation_id":"obl_2","scope":"obligations","idempotency_key":"k-2","created_at":"2026-12-11T12:00:00Z","status":"committed","actor_user_id":"user_2","resource_id":"obl_2"}]
         """;
+
+    private const string Operations = $$"""{"items":{{OperationItems}}}""";
 
     [Fact]
     public void Reads_overview_readiness_activity_and_operations()
@@ -19,8 +23,8 @@ public class ActivityTests
             {"totals":[{"currency":"EUR","to_receive":{"open_minor":"80000","due_minor":"20000","settled_minor":"40000","credited_minor":"0"},
                         "to_pay":{"open_minor":"900","due_minor":"0","settled_minor":"0","credited_minor":"0"},"net_amount_minor":"79100","net_sign":"positive",
                         "total_due_minor":"20000","due_stage_count":1,"to_receive_counterparties":3,"to_pay_counterparties":1}],
-             "needs_attention":{{Records[9..^1]}},
-             "recent_activity":{{Operations[9..^1]}}}
+             "needs_attention":{{RecordItems}},
+             "recent_activity":{{OperationItems}}}
             """);
         Assert.Equal(("80000", "900", 3L), (overview.Totals[0].ToReceive.OpenMinor, overview.Totals[0].ToPay.OpenMinor, overview.Totals[0].ToReceiveCounterparties));
         Assert.Equal("pay_7", overview.NeedsAttention[1].Data["payment"].GetProperty("id").GetString());
