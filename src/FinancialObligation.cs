@@ -40,9 +40,9 @@ public sealed record FinancialObligation
     [JsonPropertyName("currency")]
     public required string Currency { get; init; }
 
-    /// <summary>The expected payment date.</summary>
-    [JsonPropertyName("expected_payment_date")]
-    public required string ExpectedPaymentDate { get; init; }
+    /// <summary>The expected payment date. Omitted when not specified.</summary>
+    [JsonPropertyName("expected_payment_date"), JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
+    public string? ExpectedPaymentDate { get; init; }
 
     /// <summary>The reported payment date.</summary>
     [JsonPropertyName("reported_payment_date")]

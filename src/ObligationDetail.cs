@@ -42,7 +42,8 @@ public sealed record ObligationDetail
 
     /// <summary>ISO calendar date. Omitted when not specified.</summary>
     [JsonPropertyName("expected_payment_date")]
-    public required string ExpectedPaymentDate { get; init; }
+    [JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingNull)]
+    public string? ExpectedPaymentDate { get; init; }
 
     /// <summary>ISO calendar date. Null until the payment receiver reports a value.</summary>
     [JsonPropertyName("reported_payment_date")]

@@ -36,6 +36,10 @@ public class ObligationTests
         Assert.Equal(("Acme GmbH", "handover", "Finishing"), (obligation.Debtor.Name, obligation.Condition.Key, obligation.LineItems![1].Label));
         Assert.False(obligation.LinkRevoked);
 
+        var undated = Json.Data("obligation.json").Replace("\"expected_payment_date\": \"2026-12-20\",", "");
+        Assert.Null(Json.Read<ObligationDetail>(undated).ExpectedPaymentDate);
+        Assert.Null(Json.Read<FinancialObligation>(undated).ExpectedPaymentDate);
+
         var summary = Json.Read<ObligationSummary>(Summary);
         Assert.Equal(("Acme GmbH", "80000", 7L, true), (summary.CounterpartyName, summary.PayableMinor, summary.Version, summary.AwaitingConfirmation));
         Assert.Null(summary.DisplayStatus);
